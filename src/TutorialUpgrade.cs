@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// While isTutorial is set, the tutorial's fixed orders and steps apply.
+/// </summary>
+public class TutorialUpgrade : MonoBehaviour {
+	public static bool isTutorial;
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// One language of GameConstan.objLanguage.
+/// </summary>
+public class objLanguages {
+}
