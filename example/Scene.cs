@@ -79,7 +79,7 @@ public static class Scene
 		Show(Make<TopBar>("TopBar", canvas));
 		GameWin win = Make<GameWin>("GameWin", canvas);
 		Set(win, "XPicon", Part((Transform)Part(win.transform, "xpFrame", typeof(Transform)), "XPicon", typeof(GameObject)));
-		foreach (Image star in (Image[])Get(win, "imgStar")) Part(star.transform, "Star", typeof(GameObject));
+		foreach (Image star in (Image[])Get(win, "imgStar")) ((GameObject)Part(star.transform, "Star", typeof(GameObject))).SetActive(false);
 		GameLost lose = Make<GameLost>("GameLost", canvas);
 		lose.buyHeart.SetActive(false);
 		GameManage manage = Make<GameManage>("GameManage", canvas);

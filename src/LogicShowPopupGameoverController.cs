@@ -8,6 +8,12 @@ public class LogicShowPopupGameoverController : MonoBehaviour {
 	public GameObject Rating;
 	public GameObject RatingStand;
 
+	static LogicShowPopupGameoverController instance;
+
+	void Awake () {
+		instance = this;
+	}
+
 	// Use this for initialization
 	void Start () {
 		
@@ -19,12 +25,13 @@ public class LogicShowPopupGameoverController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Any stored "Rating this game" value skips the rate prompt.
+	/// A game already rated (KEY_ALREADY_RATE_GAME, set by RatingManager.SendRate) skips the rate
+	/// prompt.
 	/// </summary>
 	static public void showRateCouter(int numberGameover){
 		Dictionary<string, object> dic = (Dictionary<string, object>) Plist.readPlistSource (PlayerPrefs.GetString ("KEY_CONTENT_PLIST"));
 
-		if(PlayerPrefs.HasKey("Rating this game")){
+		if(PlayerPrefs.HasKey(GameConstan.KEY_ALREADY_RATE_GAME)){
 			Debug.Log("i'm rated this game");
 			showSbrOrAds(numberGameover);
 		}else {
@@ -72,9 +79,13 @@ public class LogicShowPopupGameoverController : MonoBehaviour {
 	}
 
 	static public void ShowRate() {
+		RatingManager.showRateStand = false;
+		instance.Rating.SetActive(true);
 	}
 
 	static public void showRateStand() {
+		RatingManager.showRateStand = true;
+		instance.RatingStand.SetActive(true);
 	}
 
 	static public void showSbrOrAds(int indexGameOver) {
@@ -92,6 +103,7 @@ public class LogicShowPopupGameoverController : MonoBehaviour {
 			// offer shows at 4 and 8, and ads at 2 and 6.
 			if(indexGameOver > 0 && indexGameOver % int.Parse(PlayerPrefs.GetString("SPShowEvery")) == 0){
 				Debug.Log("show SP");
+				GameManage.instance.hasStaterPack = true;
 			}else if(indexGameOver > 0 && indexGameOver % int.Parse(PlayerPrefs.GetString("AdsShowEvery")) == 0) {
 				if(PlayerPrefs.HasKey("buyAnyThing")){
 					return;
