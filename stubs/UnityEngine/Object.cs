@@ -10,8 +10,14 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name { get; set; }
+		string _name;
 		internal bool destroyed;
+
+		public virtual string name
+		{
+			get { return _name; }
+			set { _name = value; }
+		}
 
 		public static implicit operator bool(Object o)
 		{
@@ -185,7 +191,6 @@ namespace UnityEngine
 			{
 				if (c is Transform) continue;
 				var clone = (Component)Activator.CreateInstance(c.GetType(), true);
-				clone.name = c.name;
 				clone.gameObject = copy;
 				for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -227,6 +232,12 @@ namespace UnityEngine
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 
 		public Transform transform { get { return gameObject.transform; } }
+
+		public override string name
+		{
+			get { return gameObject.name; }
+			set { gameObject.name = value; }
+		}
 
 		public string tag { get { return gameObject.tag; } }
 
