@@ -62,12 +62,12 @@ public class LevelScreen : MonoBehaviour {
 		blue.enabled = true;
 
 		// The upgrade button shows once the upgrade tutorial is done, or on level 5 where that
-		// tutorial runs. The lock image is hidden in both branches.
+		// tutorial runs; otherwise the lock shows in its place.
 		if (PlayerPrefs.HasKey ("TutorialUpgrade") || GameSetting.Num_Levels == 5) {
 			lockUpgrade.SetActive (false);
 			buttonUpgrade.SetActive (true);
 		} else {
-			lockUpgrade.SetActive (false);
+			lockUpgrade.SetActive (true);
 			buttonUpgrade.SetActive (false);
 		}
 
@@ -301,9 +301,9 @@ public class LevelScreen : MonoBehaviour {
 			imgIcon.sprite = Resources.Load<Sprite>("Icon/icontr");
 			imgFinish.sprite = Resources.Load<Sprite>("Icon/people-icon");
 			break;
-		// Case 13 does not update the goal text or the finish icon. Those keep their values from
-		// the previous goal type.
 		case 13:
+			finish.text=GameSetting.CUS_NUM.ToString();
+			imgFinish.sprite = Resources.Load<Sprite>("Icon/people-icon");
 			imgConis.sprite = Resources.Load<Sprite>("Icon/heart");
 			imgIcon.sprite = Resources.Load<Sprite>("Icon/no-angry");
 			break;
