@@ -130,10 +130,8 @@ public class PasswordType : MonoBehaviour
 			}
 			if (stringToEdit == "Kestrel1")
 			{
-				// Kestrel1 uses the same key as Island1, so redeeming either code marks both as
-				// used and only the first one entered pays out.
-				int num = PlayerPrefs.GetInt("promo_code9") + 1;
-				PlayerPrefs.SetInt("promo_code9", num);
+				int num = PlayerPrefs.GetInt("promo_code16") + 1;
+				PlayerPrefs.SetInt("promo_code16", num);
 				if (num == 1)
 				{
 					GameConstan.AddCoin(10000);

@@ -24,6 +24,8 @@ public abstract class GameTest : IDisposable
 		File.Copy(Path.Combine(Application.dataPath, GameConstan.dataName), database, true);
 		PlayerPrefs.SetString(GameConstan.PATH_DATABASE, database);
 		Application.platform = RuntimePlatform.LinuxPlayer;
+		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+		UnityEngine.Purchasing.UnityPurchasing.SetApproved(false);
 		GameSetting._gameState = GameSetting.GameState.isPlaying;
 		GameSetting.isTestGame = false;
 		GameSetting.Current_Coins = GameSetting.Current_Heart = GameSetting.Current_Gems = 0;
