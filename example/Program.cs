@@ -36,7 +36,7 @@ public static class Program
 
 		manage.GameWin();
 		PlayerLoop.Run(4, Frame);
-		Say("Level won: " + PlayerPrefs.GetInt("numberStar" + level) + " star(s) saved, coins " + GameConstan.GetCoin() + ", gems " + GameConstan.GetGem()
+		Say("Level won with " + Scene.Get(manage._gameWin.GetComponent<GameWin>(), "star") + " star(s), " + PlayerPrefs.GetInt("numberStar" + level) + " saved; coins " + GameConstan.GetCoin() + ", gems " + GameConstan.GetGem()
 			+ ", Levels = " + PlayerPrefs.GetInt("Levels", 1));
 	}
 
