@@ -24,12 +24,13 @@ namespace UnityEngine
 			frameCount++;
 			Time.Advance(deltaTime);
 			foreach (Behaviour b in Live().Where(b => !b.started).ToList())
-			{
-				b.started = true;
-				b.Send("Start");
-			}
+				if (StillLive(b))
+				{
+					b.started = true;
+					b.Send("Start");
+				}
 			foreach (Behaviour b in Live().ToList())
-				if (b.enabled && !b.destroyed) b.Send("Update");
+				if (StillLive(b)) b.Send("Update");
 			foreach (Routine r in routines.ToList())
 				if (!r.owner || !r.owner.gameObject.activeInHierarchy) routines.Remove(r);
 				else if (r.Ready()) r.Step();
@@ -47,7 +48,7 @@ namespace UnityEngine
 			nextFrame.Clear();
 			foreach (Action a in due) a();
 			foreach (Behaviour b in Live().ToList())
-				if (b.enabled && !b.destroyed) b.Send("OnGUI");
+				if (StillLive(b)) b.Send("OnGUI");
 			Input.EndFrame();
 			GUI.EndFrame();
 		}
@@ -76,6 +77,12 @@ namespace UnityEngine
 		{
 			return objects.Where(go => go.activeInHierarchy).SelectMany(go => go.components).OfType<Behaviour>()
 				.Where(b => b.enabled && b.awoken);
+		}
+
+		/// <summary>A behaviour that an earlier call of the frame disabled, hid or destroyed is skipped.</summary>
+		static bool StillLive(Behaviour b)
+		{
+			return b.enabled && b.gameObject.activeInHierarchy;
 		}
 
 		internal static void Later(Action action)
