@@ -1,5 +1,6 @@
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class CustomerTests : GameTest
@@ -45,11 +46,14 @@ public class CustomerTests : GameTest
 		Assert.Equal(1, customer.idFood[0]);
 		Assert.Equal("Upgrade/Up" + GameSetting.BurgerUp + "/burger2", card.listFood[0].sprite.name);
 
+		Image bar = customer._OrderBanner.GetComponent<CountTimeOrder>().bar;
+		Assert.InRange(bar.fillAmount, 0.01f, 0.99f);
 		customer.OrderSussuce(customer.idFood[0]);
 		Run(0.3f);
 		Assert.True(card.listFood[0].enabled);
 		Run(0.3f);
 		Assert.False(card.listFood[0].enabled);
+		Assert.InRange(bar.fillAmount, 0.99f, 1f);
 		Assert.Equal("eat", customer.characterSound.clip.name);
 
 		customer.OrderDone();
@@ -105,6 +109,28 @@ public class CustomerTests : GameTest
 		Assert.False(PlayerController.hungry);
 		Assert.False(manage._gameLose.activeSelf);
 		Assert.False(customer);
+	}
+
+	[Fact]
+	public void TutorialLevelsOrderTheirFixedCardsAndTheirCustomersWait()
+	{
+		TutorialController tutorial = Scene.Show(Scene.Make<TutorialController>("Tutorial", manage.transform.root));
+		TutorialController.isTutorial = true;
+		manage.CountCus = 2;
+		LoadLevel(3);
+		PlayerController customer = OrderingCustomer(-0.1f);
+		Assert.Equal(2, customer.Food_ID);
+		Assert.Equal(7, TutorialController.CurrentStep);
+		Assert.True(tutorial.steps[7].activeSelf);
+		Run(GameSetting.TIME_CUS + 1);
+		Assert.True(customer._OrderBanner.activeSelf);
+
+		tutorial.FinishTutorialDay1();
+		Assert.False(TutorialController.isTutorial);
+		Assert.False(tutorial.steps[7].activeSelf);
+		TutorialRes2.isTutorial = true;
+		LoadLevel(32);
+		Assert.Equal(7, OrderingCustomer(-0.1f).idFood[0]);
 	}
 
 	[Fact]
