@@ -109,7 +109,6 @@ namespace UnityEngine.Purchasing
 	{
 		public string id { get; internal set; }
 		public string storeSpecificId { get; internal set; }
-		public ProductType type { get; internal set; }
 	}
 
 	public class ProductMetadata
@@ -156,7 +155,7 @@ namespace UnityEngine.Purchasing
 
 		public ConfigurationBuilder AddProduct(string id, ProductType type)
 		{
-			products.Add(new ProductDefinition { id = id, storeSpecificId = id, type = type });
+			products.Add(new ProductDefinition { id = id, storeSpecificId = id });
 			return this;
 		}
 

@@ -1,5 +1,5 @@
 // A plain stand-in for the Unity engine: Application, Debug, PlayerPrefs (kept in a file under
-// persistentDataPath) and WWW for local and jar:file URLs.
+// persistentDataPath) and WWW for jar:file URLs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -74,11 +74,6 @@ namespace UnityEngine
 		public static void Log(object message)
 		{
 			Write(Convert.ToString(message), "", LogType.Log);
-		}
-
-		public static void LogWarning(object message)
-		{
-			Write(Convert.ToString(message), "", LogType.Warning);
 		}
 
 		public static void LogError(object message)
@@ -171,7 +166,7 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Reads a local file, or an entry of an APK (a zip) for a jar:file URL; the download ends at once.</summary>
+	/// <summary>Reads the entry of an APK (a zip) that a jar:file URL names; the load ends at once.</summary>
 	public class WWW
 	{
 		public bool isDone { get; private set; }
@@ -194,8 +189,6 @@ namespace UnityEngine
 						bytes = entry.ToArray();
 					}
 				}
-				else if (url.StartsWith("file://"))
-					bytes = File.ReadAllBytes(url.Substring("file://".Length));
 				else
 					error = "Cannot reach " + url;
 			}
