@@ -173,7 +173,7 @@ namespace UnityEngine
 			foreach (Component c in components.ToList())
 			{
 				if (active) c.Wake();
-				else if (c.awoken && (!(c is Behaviour) || ((Behaviour)c).enabled)) c.Send("OnDisable");
+				else if (c.awoken && c.sendsEnable) c.Send("OnDisable");
 			}
 		}
 
@@ -256,6 +256,16 @@ namespace UnityEngine
 			return default(T);
 		}
 
+		/// <summary>OnEnable and OnDisable go to any component but a disabled behaviour.</summary>
+		internal bool sendsEnable
+		{
+			get
+			{
+				var behaviour = this as Behaviour;
+				return ReferenceEquals(behaviour, null) || behaviour.enabled;
+			}
+		}
+
 		internal void Wake()
 		{
 			if (!awoken)
@@ -263,7 +273,7 @@ namespace UnityEngine
 				awoken = true;
 				Send("Awake");
 			}
-			if (!(this is Behaviour) || ((Behaviour)this).enabled) Send("OnEnable");
+			if (sendsEnable) Send("OnEnable");
 		}
 
 		internal static MethodInfo FindMethod(Type type, string name)
