@@ -48,7 +48,7 @@ public static class Scene
 		go.transform.SetParent(parent);
 		if (type == typeof(Transform)) return go.transform;
 		Type made = type == typeof(GameObject) ? typeof(Image) : type;
-		object part = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(made).Invoke(go, null);
+		Component part = go.AddComponent(made);
 		return type == typeof(GameObject) ? go : part;
 	}
 

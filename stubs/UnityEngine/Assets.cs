@@ -73,7 +73,7 @@ namespace UnityEngine
 				GameObject go = Child(root, cols[1]);
 				Component last = null;
 				foreach (string type in cols.Length > 2 ? cols[2].Split(',') : new string[0])
-					if (type.Trim().Length > 0) last = Add(go, FindType(type.Trim()));
+					if (type.Trim().Length > 0) last = go.AddComponent(FindType(type.Trim()));
 				foreach (string assignment in cols.Skip(3))
 				{
 					string[] kv = assignment.Split('=');
@@ -113,15 +113,7 @@ namespace UnityEngine
 		static Object Reference(GameObject go, Type type)
 		{
 			if (type == typeof(GameObject)) return go;
-			return go.components.FirstOrDefault(type.IsInstanceOfType) ?? Add(go, type);
-		}
-
-		static Component Add(GameObject go, Type type)
-		{
-			var c = (Component)Activator.CreateInstance(type);
-			c.gameObject = go;
-			go.components.Add(c);
-			return c;
+			return go.components.FirstOrDefault(type.IsInstanceOfType) ?? go.AddComponent(type);
 		}
 
 		static Type FindType(string name)

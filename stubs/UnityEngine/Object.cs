@@ -128,7 +128,12 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component, new()
 		{
-			var c = new T();
+			return (T)AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(Type componentType)
+		{
+			var c = (Component)Activator.CreateInstance(componentType);
 			c.gameObject = this;
 			components.Add(c);
 			if (activeInHierarchy) c.Wake();
@@ -192,9 +197,8 @@ namespace UnityEngine
 				if (c is Transform) continue;
 				var clone = (Component)Activator.CreateInstance(c.GetType(), true);
 				clone.gameObject = copy;
-				for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
-					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-						f.SetValue(clone, f.GetValue(c));
+				foreach (FieldInfo f in Fields(c.GetType()))
+					f.SetValue(clone, f.GetValue(c));
 				copy.components.Add(clone);
 				map[c] = clone;
 			}
@@ -206,22 +210,29 @@ namespace UnityEngine
 		/// <summary>Points references inside a copy at the copy, and gives it its own arrays.</summary>
 		internal static void Remap(Component clone, Dictionary<Object, Object> map)
 		{
-			for (Type t = clone.GetType(); t != typeof(Component); t = t.BaseType)
-				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+			foreach (FieldInfo f in Fields(clone.GetType()))
+			{
+				object value = f.GetValue(clone);
+				Object mapped;
+				if (value is Object && map.TryGetValue((Object)value, out mapped))
+					f.SetValue(clone, mapped);
+				else if (value is Array)
 				{
-					object value = f.GetValue(clone);
-					Object mapped;
-					if (value is Object && map.TryGetValue((Object)value, out mapped))
-						f.SetValue(clone, mapped);
-					else if (value is Array)
-					{
-						var array = (Array)((Array)value).Clone();
-						for (int i = 0; i < array.Length; i++)
-							if (array.GetValue(i) is Object && map.TryGetValue((Object)array.GetValue(i), out mapped))
-								array.SetValue(mapped, i);
-						f.SetValue(clone, array);
-					}
+					var array = (Array)((Array)value).Clone();
+					for (int i = 0; i < array.Length; i++)
+						if (array.GetValue(i) is Object && map.TryGetValue((Object)array.GetValue(i), out mapped))
+							array.SetValue(mapped, i);
+					f.SetValue(clone, array);
 				}
+			}
+		}
+
+		/// <summary>The fields that a component's own classes declare, down to Component.</summary>
+		static IEnumerable<FieldInfo> Fields(Type type)
+		{
+			for (Type t = type; t != typeof(Component); t = t.BaseType)
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					yield return f;
 		}
 	}
 
