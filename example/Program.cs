@@ -13,9 +13,7 @@ public static class Program
 	{
 		int level = args.Length > 0 ? int.Parse(args[0]) : 1;
 		GameManage manage = Scene.Gameplay();
-		LoadData.instance.LoadInfoGameplay(level);
-		LoadData.instance.LoadTimeCharacterRandom(level);
-		LoadData.instance.LoadFood(level);
+		Scene.LoadLevel(level);
 		Say("Level " + GameSetting.Num_Levels + ": goal type " + GameSetting.isFinish + ", stars at " + GameSetting.STAR1 + " / " + GameSetting.STAR2 + " / " + GameSetting.STAR3
 			+ ", " + GameSetting.CUS_NUM + " customers, patience " + GameSetting.TIME_CUS + " s");
 		Say("Saved progress: Levels = " + PlayerPrefs.GetInt("Levels", 1));

@@ -94,6 +94,14 @@ public static class Scene
 		return Show(manage);
 	}
 
+	/// <summary>A level's settings, loaded as the game loads them before a level.</summary>
+	public static void LoadLevel(int level)
+	{
+		LoadData.instance.LoadInfoGameplay(level);
+		LoadData.instance.LoadTimeCharacterRandom(level);
+		LoadData.instance.LoadFood(level);
+	}
+
 	/// <summary>A counter, with its coins, at the given place.</summary>
 	public static ListOrder Counter(float x)
 	{

@@ -29,7 +29,7 @@ public class CustomerTests : GameTest
 	[Fact]
 	public void ACustomerReachesItsCounterOrdersIsServedAndLeavesWithBonus3()
 	{
-		LoadLevel(1);
+		Scene.LoadLevel(1);
 		NextOrderIsCard1();
 		ListOrder counter = Scene.Counter(0);
 		PlayerController customer = Scene.Customer(counter, -3);
@@ -71,7 +71,7 @@ public class CustomerTests : GameTest
 	[Fact]
 	public void AnUnservedCustomerGoesThroughItsMoodsAndLosesAnIsFinish5Level()
 	{
-		LoadLevel(5);
+		Scene.LoadLevel(5);
 		PlayerController customer = OrderingCustomer(-0.2f);
 		Animator mood = customer.GetComponent<Animator>();
 		Run(10.5f);
@@ -94,7 +94,7 @@ public class CustomerTests : GameTest
 	[Fact]
 	public void CupcakeEatResetsPatienceAndRemoveCharacterSendsTheCustomerAwayWithoutALoss()
 	{
-		LoadLevel(5);
+		Scene.LoadLevel(5);
 		PlayerController customer = OrderingCustomer(-0.2f);
 		Run(12);
 		customer.cupcakeEat();
@@ -117,7 +117,7 @@ public class CustomerTests : GameTest
 		TutorialController tutorial = Scene.Show(Scene.Make<TutorialController>("Tutorial", manage.transform.root));
 		TutorialController.isTutorial = true;
 		manage.CountCus = 2;
-		LoadLevel(3);
+		Scene.LoadLevel(3);
 		PlayerController customer = OrderingCustomer(-0.1f);
 		Assert.Equal(2, customer.Food_ID);
 		Assert.Equal(7, TutorialController.CurrentStep);
@@ -129,7 +129,7 @@ public class CustomerTests : GameTest
 		Assert.False(TutorialController.isTutorial);
 		Assert.False(tutorial.steps[7].activeSelf);
 		TutorialRes2.isTutorial = true;
-		LoadLevel(32);
+		Scene.LoadLevel(32);
 		Assert.Equal(7, OrderingCustomer(-0.1f).idFood[0]);
 	}
 
@@ -139,12 +139,12 @@ public class CustomerTests : GameTest
 		foreach (var range in new[] { new { level = 30, folder = "Upgrade/" }, new { level = 31, folder = "Restaurant2/" }, new { level = 70, folder = "Restaurant2/" },
 			new { level = 71, folder = "Restaurant3/" }, new { level = 120, folder = "Restaurant3/" } })
 		{
-			LoadLevel(range.level);
+			Scene.LoadLevel(range.level);
 			NextOrderIsCard1();
 			MenuOrder card = OrderingCustomer(-0.1f).objInitFood.GetComponent<MenuOrder>();
 			Assert.StartsWith(range.folder, card.listFood[0].sprite.name);
 		}
-		LoadLevel(121);
+		Scene.LoadLevel(121);
 		Assert.Null(OrderingCustomer(-0.1f).objInitFood.GetComponent<MenuOrder>());
 		NoExceptions();
 	}

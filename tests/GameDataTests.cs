@@ -13,7 +13,7 @@ public class GameDataTests : GameTest
 		Assert.StartsWith("Enjoying", PlayerPrefs.GetString("rateText"));
 		Assert.Contains("<key>SPShowEvery</key>", PlayerPrefs.GetString(GameConstan.KEY_CONTENT_PLIST));
 
-		LoadLevel(40);
+		Scene.LoadLevel(40);
 		Assert.Equal(40, GameSetting.Num_Levels);
 		Assert.Equal(Sql("SELECT isFinish FROM GamePlay WHERE LEVELS=40"), GameSetting.isFinish);
 		Assert.Equal(Sql("SELECT STAR2 FROM GamePlay WHERE LEVELS=40"), GameSetting.STAR2);
@@ -24,7 +24,7 @@ public class GameDataTests : GameTest
 		Assert.All(GameSetting.ListTimeCusRandom, gap => Assert.InRange(gap, GameConstan.randomTimeCus1, GameConstan.randomTimeCus2));
 		Assert.Equal(GameSetting.ListTimeCusRandom.Sum(), GameSetting.ListTimeCus.Last(), 3);
 
-		LoadLevel(999);
+		Scene.LoadLevel(999);
 		Assert.Equal(40, GameSetting.Num_Levels);
 		Assert.Equal(Sql("SELECT STAR1 FROM GamePlay WHERE LEVELS=40"), GameSetting.STAR1);
 		NoExceptions();

@@ -21,7 +21,7 @@ public class GameOverTests : GameTest
 	[Fact]
 	public void WinningACoinsLevelBetweenStar2AndStar3SavesTwoStarsAndPaysTheBandBonus()
 	{
-		LoadLevel(1);
+		Scene.LoadLevel(1);
 		GameSetting.Current_Coins = (GameSetting.STAR2 + GameSetting.STAR3) / 2;
 
 		manage.GameWin();
@@ -47,7 +47,7 @@ public class GameOverTests : GameTest
 	[Fact]
 	public void LosingALevelChargesAHeartCountsTheLossAndReplayNeedsAHeart()
 	{
-		LoadLevel(5);
+		Scene.LoadLevel(5);
 		GameLost.errorPlay = true;
 
 		manage._gameLose.SetActive(true);
@@ -78,7 +78,7 @@ public class GameOverTests : GameTest
 	[Fact]
 	public void BackMapShowsTheStarterPackOfferOnceThenLoadsTheMapOfTheLevelsRange()
 	{
-		LoadLevel(170);
+		Scene.LoadLevel(170);
 		manage._gameLose.SetActive(true);
 		GameLost lose = manage._gameLose.GetComponent<GameLost>();
 		manage.hasStaterPack = true;

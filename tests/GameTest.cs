@@ -57,14 +57,6 @@ public abstract class GameTest : IDisposable
 		Assert.DoesNotContain(log, l => l.StartsWith("Exception"));
 	}
 
-	/// <summary>A level's settings, loaded as the game loads them before a level.</summary>
-	protected static void LoadLevel(int level)
-	{
-		LoadData.instance.LoadInfoGameplay(level);
-		LoadData.instance.LoadTimeCharacterRandom(level);
-		LoadData.instance.LoadFood(level);
-	}
-
 	/// <summary>Reads this test's database back with SQL.</summary>
 	protected long Sql(string query)
 	{

@@ -24,7 +24,7 @@ public class LevelScreenTests : GameTest
 	[Fact]
 	public void TheLevelSelectPanelShowsALockedLevelAndPlayLoadsItsKitchen()
 	{
-		LoadLevel(3);
+		Scene.LoadLevel(3);
 		LevelScreen.numberStar = 2;
 		Scene.Show(panel);
 		Run(1.5f);
@@ -41,7 +41,7 @@ public class LevelScreenTests : GameTest
 		Assert.Equal("level-panel-R1", Sprite(panel.bgLvlSelect.GetComponent<Image>()));
 		Assert.True(tutorial.steps[3].activeSelf);
 
-		LoadLevel(40);
+		Scene.LoadLevel(40);
 		panel.Play();
 		Assert.NotNull(panel.transform.root.FindChild("Loading(Clone)"));
 		Run(3.2f);
@@ -62,7 +62,7 @@ public class LevelScreenTests : GameTest
 	[Fact]
 	public void Level5StartsTheUpgradeTutorialAndPlayWaitsForIt()
 	{
-		LoadLevel(5);
+		Scene.LoadLevel(5);
 		Scene.Show(panel);
 		Run(1);
 		Assert.True(TutorialUpgrade.isTutorial);
@@ -92,12 +92,12 @@ public class LevelScreenTests : GameTest
 	[Fact]
 	public void AHeartsLevelWithNoAngryCustomerShowsItsCustomerGoal()
 	{
-		LoadLevel(2);
+		Scene.LoadLevel(2);
 		Scene.Show(panel);
 		Assert.Equal("Icon/timer", Sprite((Image)Scene.Get(panel, "imgFinish")));
 
 		panel.gameObject.SetActive(false);
-		LoadLevel(13);
+		Scene.LoadLevel(13);
 		panel.gameObject.SetActive(true);
 		Assert.Equal(GameSetting.CUS_NUM.ToString(), panel.finish.text);
 		Assert.Equal("Icon/people-icon", Sprite((Image)Scene.Get(panel, "imgFinish")));
