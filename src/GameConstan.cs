@@ -294,7 +294,7 @@ public class GameConstan {
 	public static string convertTime(float timeLeft)
 	{
 		string minutes = Mathf.Floor(timeLeft / 60).ToString("00");
-		string seconds = (timeLeft % 60).ToString("00");
+		string seconds = Mathf.Floor(timeLeft % 60).ToString("00");
 
 		return (minutes + ":" + seconds);
 	}
