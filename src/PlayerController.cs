@@ -934,8 +934,8 @@ public class PlayerController : MonoBehaviour
 
         anim.SetTrigger("isState5");
 
-        // Levels below 31 use drink code 8. Later restaurants test for 12. Restaurant 3's drink
-        // code 10012 does not match here, so it plays the eating sound.
+        // Levels below 31 use drink code 8. Restaurant 2 uses 12 and 13, and restaurant 3 the
+        // same codes plus 10000.
         if (GameSetting.Num_Levels < 31)
         {
             if (idFood == 8)    //drink
@@ -949,7 +949,7 @@ public class PlayerController : MonoBehaviour
         }
         else
         {
-            if (idFood == 12)   //drink
+            if (idFood == 12 || idFood == 13 || idFood == 10012 || idFood == 10013)   //drink
             {
                 characterSound.clip = sound_drink;
             }
