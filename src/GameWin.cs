@@ -45,6 +45,7 @@ public class GameWin : MonoBehaviour {
 	{
 		BackgroudMusic.Intance.PauseMusic ();
 		btnGreat.SetActive (false);
+		i = 0;
         fireWorkAnimation.SetActive(true);
 		// The fade does nothing on each step because changeAlphaVal is empty; the tween only
 		// delays the star animation by 0.7 seconds.
