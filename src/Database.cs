@@ -26,6 +26,10 @@ public class Database : MonoBehaviour
     {
         try
         {
+            // The previous call's command and connection are released here, also when that call
+            // threw before it closed them.
+            if (_cmd != null) _cmd.Dispose();
+            if (_conn != null) _conn.Close();
             // Android has no writable file path inside the APK, so the database is copied to
             // persistent storage there. Other platforms use the data folder.
             if (Application.platform != RuntimePlatform.Android)
@@ -54,9 +58,9 @@ public class Database : MonoBehaviour
         }
         catch (Exception exp)
         {
-            // Errors are only logged, so _conn may be left unopened or null, and the CreateCommand
-            // calls that follow will throw.
+            // The error is logged and passed on, so the caller stops before it uses the connection.
             Debug.Log(exp.ToString());
+            throw;
         }
     }
 
@@ -114,6 +118,7 @@ public class Database : MonoBehaviour
             _cmd = _conn.CreateCommand();
             _cmd.CommandText = sql;
             _cmd.ExecuteNonQuery();
+            _cmd.Dispose();
         }
         _conn.Close();
     }
