@@ -63,7 +63,7 @@ public class LevelScreen : MonoBehaviour {
 
 		// The upgrade button shows once the upgrade tutorial is done, or on level 5 where that
 		// tutorial runs; otherwise the lock shows in its place.
-		if (PlayerPrefs.HasKey ("TutorialUpgrade") || GameSetting.Num_Levels == 5) {
+		if (PlayerPrefs.HasKey ("TutorialUpgrade") || GameSetting.Num_Levels == GameConstan.levelTutorialUpgrade) {
 			lockUpgrade.SetActive (false);
 			buttonUpgrade.SetActive (true);
 		} else {
@@ -102,7 +102,7 @@ public class LevelScreen : MonoBehaviour {
 		// 201-240 R6, 241-280 R7. Each range reads its own saved upgrade keys, defaulting to 1. At
 		// level 281 or above no branch runs, so the upgrade values and background keep whatever
 		// they held before.
-		if(GameSetting.Num_Levels < 31)
+		if(GameSetting.Num_Levels < GameConstan.levelRestaurant2)
 		{
 			GameSetting.Round_Pan_Num =PlayerPrefsX.GetInt("Pan1", 1);
 			GameSetting.Dish_Bugger_Num = PlayerPrefsX.GetInt("Disk1" , 1);
@@ -117,7 +117,7 @@ public class LevelScreen : MonoBehaviour {
 			R7_Prefab.SetActive(false);
 			bgLvlSelect.GetComponent<Image>().sprite = Resources.Load<Sprite>("level-panel-R1");
 		}
-		else if(GameSetting.Num_Levels >= 31 && GameSetting.Num_Levels < 71)
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant2 && GameSetting.Num_Levels < GameConstan.levelRestaurant3)
 		{
 			GameSetting.Round_Pan_Num =PlayerPrefsX.GetInt("Pan1Up" , 1);
 			GameSetting.Dish_Bugger_Num = PlayerPrefsX.GetInt("Disk1Up" , 1);
@@ -132,7 +132,7 @@ public class LevelScreen : MonoBehaviour {
 			R7_Prefab.SetActive(false);
 			bgLvlSelect.GetComponent<Image>().sprite = Resources.Load<Sprite>("level-panel-R2");
 		}
-		else if(GameSetting.Num_Levels >= 71 && GameSetting.Num_Levels < 121)
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant3 && GameSetting.Num_Levels < GameConstan.levelRestaurant4)
 		{
 			GameSetting.Round_Pan_Num = PlayerPrefsX.GetInt("R3_Pan1Up" , 1);
 			GameSetting.Dish_Bugger_Num = PlayerPrefsX.GetInt("R3_Disk1Up" , 1);
@@ -147,7 +147,7 @@ public class LevelScreen : MonoBehaviour {
 			R7_Prefab.SetActive(false);
 			bgLvlSelect.GetComponent<Image>().sprite = Resources.Load<Sprite>("level-panel-R3");
 		}
-		else if(GameSetting.Num_Levels >= 121 && GameSetting.Num_Levels < 161)
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant4 && GameSetting.Num_Levels < GameConstan.levelRestaurant5)
 		{
 			GameSetting.Round_Pan_Num = PlayerPrefsX.GetInt("R4_Pan1Up" , 1);
 			GameSetting.Dish_Bugger_Num = PlayerPrefsX.GetInt("R4_Disk1Up" , 1);
@@ -162,7 +162,7 @@ public class LevelScreen : MonoBehaviour {
 			R7_Prefab.SetActive(false);
 			bgLvlSelect.GetComponent<Image>().sprite = Resources.Load<Sprite>("level-panel-R4");
 		}
-		else if(GameSetting.Num_Levels >= 161 && GameSetting.Num_Levels < 201)
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant5 && GameSetting.Num_Levels < GameConstan.levelRestaurant6)
 		{
 			GameSetting.Round_Pan_Num = PlayerPrefsX.GetInt("R5_Pan1Up" , 1);
 			GameSetting.Dish_Bugger_Num = PlayerPrefsX.GetInt("R5_Disk1Up" , 1);
@@ -177,7 +177,7 @@ public class LevelScreen : MonoBehaviour {
 			R7_Prefab.SetActive(false);
 			bgLvlSelect.GetComponent<Image>().sprite = Resources.Load<Sprite>("level-panel-R5");
 		}
-		else if(GameSetting.Num_Levels >= 201 && GameSetting.Num_Levels < 241)
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant6 && GameSetting.Num_Levels < GameConstan.levelRestaurant7)
 		{
 			GameSetting.Round_Pan_Num = PlayerPrefsX.GetInt("R6_Pan1Up" , 1);
 			GameSetting.Dish_Bugger_Num = PlayerPrefsX.GetInt("R6_Disk1Up" , 1);
@@ -192,7 +192,7 @@ public class LevelScreen : MonoBehaviour {
 			R7_Prefab.SetActive(false);
 			bgLvlSelect.GetComponent<Image>().sprite = Resources.Load<Sprite>("level-panel-R6");
 		}
-		else if(GameSetting.Num_Levels >= 241 && GameSetting.Num_Levels < 281)
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant7 && GameSetting.Num_Levels < GameConstan.levelRestaurant8)
 		{
 			GameSetting.Round_Pan_Num = PlayerPrefsX.GetInt("R7_Pan1Up" , 1);
 			GameSetting.Dish_Bugger_Num = PlayerPrefsX.GetInt("R7_Disk1Up" , 1);
@@ -211,7 +211,7 @@ public class LevelScreen : MonoBehaviour {
 		// This test must stay the exact inverse of the upgrade-tutorial case above. Play() does
 		// nothing while isTutorial is true, so a wrong value here would block the level from
 		// starting.
-		if (!PlayerPrefs.HasKey ("TutorialUpgrade") && GameSetting.Num_Levels == 5) {
+		if (!PlayerPrefs.HasKey ("TutorialUpgrade") && GameSetting.Num_Levels == GameConstan.levelTutorialUpgrade) {
 			TutorialUpgrade.isTutorial = true;
 			StartCoroutine (CircleTutorialUpgrade());
 		}	else {
@@ -360,7 +360,7 @@ public class LevelScreen : MonoBehaviour {
 
 	public void afterLoading()
 	{
-		SceneManager.LoadScene (2);
+		SceneManager.LoadScene (GameConstan.id_scene_map);
 		SoundManager.instance.SoundButtonClick();
 	}
 
@@ -406,33 +406,33 @@ public class LevelScreen : MonoBehaviour {
 		}
 		// Each restaurant range loads its own kitchen scene after 3 seconds: R1 scene 3, R2 6, R3
 		// 8, R4 10, R5 12, R6 14, R7 16. At level 281 or above nothing loads.
-		if(GameSetting.Num_Levels < 31) 
+		if(GameSetting.Num_Levels < GameConstan.levelRestaurant2) 
 		{
-			loadingDay(this.transform.root,3 ,3);
+			loadingDay(this.transform.root,GameConstan.time_run_animation_loading ,GameConstan.id_scene_gameplay);
 		} 
-		else if(GameSetting.Num_Levels >= 31 && GameSetting.Num_Levels < 71) 
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant2 && GameSetting.Num_Levels < GameConstan.levelRestaurant3) 
 		{
-			loadingDay(this.transform.root,3 ,6);
+			loadingDay(this.transform.root,GameConstan.time_run_animation_loading ,GameConstan.id_scene_gameplay_1);
 		} 
-		else if(GameSetting.Num_Levels >= 71 && GameSetting.Num_Levels < 121)
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant3 && GameSetting.Num_Levels < GameConstan.levelRestaurant4)
 		{
-			loadingDay(this.transform.root,3 ,8);
+			loadingDay(this.transform.root,GameConstan.time_run_animation_loading ,GameConstan.id_scene_gameplay_3);
 		} 
-		else if(GameSetting.Num_Levels >= 121 && GameSetting.Num_Levels < 161)
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant4 && GameSetting.Num_Levels < GameConstan.levelRestaurant5)
 		{
-			loadingDay(this.transform.root,3 ,10);
+			loadingDay(this.transform.root,GameConstan.time_run_animation_loading ,GameConstan.id_scene_gameplay_4);
 		} 
-		else if(GameSetting.Num_Levels >= 161 && GameSetting.Num_Levels < 201)
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant5 && GameSetting.Num_Levels < GameConstan.levelRestaurant6)
 		{
-			loadingDay(this.transform.root,3 ,12);
+			loadingDay(this.transform.root,GameConstan.time_run_animation_loading ,GameConstan.id_scene_gameplay_5);
 		}
-		else if(GameSetting.Num_Levels >= 201 && GameSetting.Num_Levels < 241)
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant6 && GameSetting.Num_Levels < GameConstan.levelRestaurant7)
 		{
-			loadingDay(this.transform.root,3 ,14);
+			loadingDay(this.transform.root,GameConstan.time_run_animation_loading ,GameConstan.id_scene_gameplay_6);
 		}
-		else if(GameSetting.Num_Levels >= 241 && GameSetting.Num_Levels < 281)
+		else if(GameSetting.Num_Levels >= GameConstan.levelRestaurant7 && GameSetting.Num_Levels < GameConstan.levelRestaurant8)
 		{
-			loadingDay(this.transform.root,3 ,16);
+			loadingDay(this.transform.root,GameConstan.time_run_animation_loading ,GameConstan.id_scene_gameplay_7);
 		} 
 
 		// Each wave slot is checked for null on its own, so an empty slot is skipped. The array

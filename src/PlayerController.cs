@@ -936,7 +936,7 @@ public class PlayerController : MonoBehaviour
 
         // Levels below 31 use drink code 8. Restaurant 2 uses 12 and 13, and restaurant 3 the
         // same codes plus 10000.
-        if (GameSetting.Num_Levels < 31)
+        if (GameSetting.Num_Levels < GameConstan.levelRestaurant2)
         {
             if (idFood == 8)    //drink
             {
@@ -1037,7 +1037,7 @@ public class PlayerController : MonoBehaviour
     /// </summary>
     void ShowOrder()
     {
-        if (GameSetting.Num_Levels < 31)
+        if (GameSetting.Num_Levels < GameConstan.levelRestaurant2)
         {
             switch (Food_ID)
             {
@@ -1239,7 +1239,7 @@ public class PlayerController : MonoBehaviour
 
         }
         // order res 2
-        else if (GameSetting.Num_Levels >= 31 && GameSetting.Num_Levels < 71)
+        else if (GameSetting.Num_Levels >= GameConstan.levelRestaurant2 && GameSetting.Num_Levels < GameConstan.levelRestaurant3)
         {
             switch (Food_ID)
             {
@@ -1430,7 +1430,7 @@ public class PlayerController : MonoBehaviour
             }
         }
         //Lv120
-        else if (GameSetting.Num_Levels >= 71 && GameSetting.Num_Levels < 121)
+        else if (GameSetting.Num_Levels >= GameConstan.levelRestaurant3 && GameSetting.Num_Levels < GameConstan.levelRestaurant4)
         {
             switch (Food_ID)
             {
