@@ -641,7 +641,7 @@ public class PlayerController : MonoBehaviour
         {
             anim.SetBool("Move", true);
 
-            transform.position = Vector3.MoveTowards(transform.position, _target.position, 0.7f * Time.deltaTime);
+            transform.position = Vector3.MoveTowards(transform.position, _target.position, GameConstan.speedCus * Time.deltaTime);
         }
         else
         if (!isOrder)
@@ -744,7 +744,7 @@ public class PlayerController : MonoBehaviour
                     anim.SetBool("State3", true);
                 }
                 else
-                    if (_timeLeft >= 25 && !isOrderDone)
+                    if (_timeLeft >= GameConstan.time_customer_angry && !isOrderDone)
                     {
 
                         anim.SetBool("State3", false);
@@ -864,7 +864,7 @@ public class PlayerController : MonoBehaviour
             {
                 anim.SetBool("Move", true);
 
-                transform.Translate(Vector3.right * 0.7f * Time.deltaTime);
+                transform.Translate(Vector3.right * GameConstan.speedCus * Time.deltaTime);
             }
         }
 
@@ -1021,7 +1021,7 @@ public class PlayerController : MonoBehaviour
             // happy
         }
         else
-            if (timeCout < 25)
+            if (timeCout < GameConstan.time_customer_angry)
         {
             bonus = 1;
             // normal
