@@ -65,10 +65,9 @@ public class GameLost : MonoBehaviour {
 		StartCoroutine (waitTime (0.5f));
 
 		audio.volume = SettingSoundMusic.volumSound;
-		int number = 0;
 		// The loss counter is saved before the ad check so that the combined win and loss total
 		// includes this loss.
-		number = PlayerPrefs.GetInt (GameConstan.KEY_INDEX_GAME_LOST) + 1;
+		int number = PlayerPrefs.GetInt (GameConstan.KEY_INDEX_GAME_LOST) + 1;
 		PlayerPrefs.SetInt (GameConstan.KEY_INDEX_GAME_LOST, number);
 		PlayerPrefs.Save ();
 
@@ -241,7 +240,7 @@ public class GameLost : MonoBehaviour {
 				LeanTween.moveLocalY(heart.gameObject,-130, 0.6f);
 			});
 		LeanTween.scale(heart.gameObject, Vector3.one, 0.4f).setOnComplete(()=>{
-			LeanTween.scale(heart.gameObject.gameObject, Vector3.zero, 0.6f);
+			LeanTween.scale(heart.gameObject, Vector3.zero, 0.6f);
 		});
 	}
 	void OnDisable()
@@ -266,10 +265,10 @@ public class GameLost : MonoBehaviour {
 			// Levels 160 and below load the first map, and 161 or above load the second. With 161
 			// at levelRestaurant5 there is no gap and no overlap between the two ranges.
 			if (GameSetting.Num_Levels <= 160) {
-				loadingDay (transform.root, (int)GameConstan.time_run_animation_loading, GameConstan.id_scene_map);
+				loadingDay (transform.root, GameConstan.time_run_animation_loading, GameConstan.id_scene_map);
 			}
 			if(GameSetting.Num_Levels >= GameConstan.levelRestaurant5) {
-				loadingDay (transform.root, (int)GameConstan.time_run_animation_loading, GameConstan.id_scene_map2);
+				loadingDay (transform.root, GameConstan.time_run_animation_loading, GameConstan.id_scene_map2);
 			}
 
 			Time.timeScale = 1;

@@ -170,15 +170,14 @@ public class GameWin : MonoBehaviour {
 			GameSetting._gameState = GameSetting.GameState.isGameover;
 		}
 		// Counts total wins across sessions; the rate prompt is given this running count.
-		int i = 0;
-		i = PlayerPrefs.GetInt("IndextGameWin") + 1;
-		PlayerPrefs.SetInt("IndextGameWin", i);
+		int number = PlayerPrefs.GetInt(GameConstan.KEY_INDEX_GAME_WIN) + 1;
+		PlayerPrefs.SetInt(GameConstan.KEY_INDEX_GAME_WIN, number);
 		PlayerPrefs.Save(); //call save
 		// Level 30 never triggers the rate prompt. An unassigned reference inside that call is
 		// swallowed so the win screen still opens.
 		if (GameSetting.Num_Levels != 30) {
 			try {
-				GameManage.instance.showRateCouter(PlayerPrefs.GetInt("IndextGameWin"));
+				GameManage.instance.showRateCouter(PlayerPrefs.GetInt(GameConstan.KEY_INDEX_GAME_WIN));
 			} catch(UnassignedReferenceException) {
 				
 			}
@@ -280,13 +279,11 @@ public class GameWin : MonoBehaviour {
 		btnGreat.SetActive(true);
 	}
 	/// <summary>
-	/// The "stars" value from the hashtable is unused; the next pass uses the star field, so the
-	/// number animated matches the stars earned.
+	/// The "stars" value passed in is unused; the next pass uses the star field, so the number
+	/// animated matches the stars earned.
 	/// </summary>
 	void oncomplete(object obj)
 	{
-		Hashtable objValue = (Hashtable)obj;
-		int objValue1 = (int)objValue["stars"];
 		i++;
 		GameObject p = (GameObject)Instantiate(particalStar);
 		p.transform.position = imgStar[i - 1].transform.position;
