@@ -58,7 +58,7 @@ public class RatingManager : MonoBehaviour {
 
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.app");
 
-		PlayerPrefs.SetInt ("isAlreadyRateGame", 1);
+		PlayerPrefs.SetInt (GameConstan.KEY_ALREADY_RATE_GAME, 1);
 
 		LeanTween.scale (this.gameObject, Vector3.zero, 0.2f).setUseEstimatedTime (true).setEase (LeanTweenType.easeInBack).setOnComplete (
 			()=>{
