@@ -254,8 +254,7 @@ public class PlayerController : MonoBehaviour
 
     /// <summary>
     /// Restaurant 2 taco. The tier 1 code is sprite + 6, so sprite 1 gives 7. Each higher tier
-    /// gives a single fixed sprite and code, because Random.Range(a, a) returns a and the result is
-    /// not used.
+    /// gives a single fixed sprite and code.
     /// </summary>
     void RandomTaco(int id, GameObject obj, int index)
     {
@@ -274,7 +273,6 @@ public class PlayerController : MonoBehaviour
                 break;
 
             case 2:     //taco thit
-                int n2 = Random.Range(6, 6);
                 obj.GetComponent<MenuOrder>().listFood[index].sprite =
                 Resources.Load<Sprite>("Restaurant2/Up" + GameSetting.TacoUp + "/taco_" + 7);
                 idFood[index] = 345;
@@ -282,7 +280,6 @@ public class PlayerController : MonoBehaviour
                 break;
 
             case 3:     //taco lon
-                int n3 = Random.Range(8, 8);
                 obj.GetComponent<MenuOrder>().listFood[index].sprite =
                 Resources.Load<Sprite>("Restaurant2/Up" + GameSetting.TacoUp + "/taco_" + 8);
                 idFood[index] = 15;
@@ -290,7 +287,6 @@ public class PlayerController : MonoBehaviour
                 break;
 
             case 4:     //taco lon phô mai
-                int n4 = Random.Range(15, 15);
                 obj.GetComponent<MenuOrder>().listFood[index].sprite =
                 Resources.Load<Sprite>("Restaurant2/Up" + GameSetting.TacoUp + "/taco_" + 15);
                 idFood[index] = 312;
